@@ -117,6 +117,7 @@ public class Menu : MonoBehaviour
 		Upbutton 	= Resources.Load("upbutton", typeof(Texture)) as Texture;
 		Playbutton 	= Resources.Load("play", typeof(Texture)) as Texture;
 		Downbutton 	= Resources.Load("downbutton", typeof(Texture)) as Texture;
+		LoadMyResources();
 		
 		// Any stored value other than "False", including a key never set, becomes "True", so both
 		// default to on.
@@ -276,6 +277,7 @@ public class Menu : MonoBehaviour
 				
 				// Level N loads from the build index of this scene plus N. Level scenes must
 				// therefore follow the menu directly, in order, in the build settings.
+				StartCoroutine(Load());
 				Application.LoadLevel(Application.loadedLevel + 1);
 			}
 			
@@ -326,6 +328,7 @@ public class Menu : MonoBehaviour
 						// for levels 2 to 5.
 						GameManager.score = 8;
 
+						StartCoroutine(Load());
 						Application.LoadLevel(Application.loadedLevel + 2);
 					}
 				}
@@ -379,6 +382,7 @@ public class Menu : MonoBehaviour
 						audio.PlayOneShot (buttonClick, 2.0f);
 					if(PlayerPrefs.GetString("level2cleared") == "True") {
 						GameManager.score = 18;
+						StartCoroutine(Load());
 						Application.LoadLevel(Application.loadedLevel + 3);
 					}
 				}
@@ -424,6 +428,7 @@ public class Menu : MonoBehaviour
 						audio.PlayOneShot (buttonClick, 2.0f);
 					if(PlayerPrefs.GetString("level3cleared") == "True") {
 						GameManager.score = 30;
+						StartCoroutine(Load());
 						Application.LoadLevel(Application.loadedLevel + 4);
 					}
 				}
@@ -473,6 +478,7 @@ public class Menu : MonoBehaviour
 						audio.PlayOneShot (buttonClick, 2.0f);
 					if(PlayerPrefs.GetString("level4cleared") == "True") {
 						GameManager.score = 45;
+						StartCoroutine(Load());
 						Application.LoadLevel(Application.loadedLevel + 5);
 					}
 				}
