@@ -46,9 +46,7 @@ namespace UnityEngine
 		public AudioSource audio { get { return gameObject.GetComponent<AudioSource>(); } }
 	}
 
-	public class Behaviour : Component { }
-
-	public class MonoBehaviour : Behaviour {
+	public class MonoBehaviour : Component {
 		/// <summary>Runs the routine up to its first yield; nothing resumes it.</summary>
 		public void StartCoroutine(IEnumerator routine) { routine.MoveNext(); }
 	}
@@ -85,7 +83,7 @@ namespace UnityEngine
 	}
 
 	public static class Time {
-		/// <summary>Seconds per frame; the host sets it.</summary>
+		/// <summary>Seconds per frame.</summary>
 		public static float deltaTime = 1f / 60;
 	}
 
@@ -93,7 +91,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
-	public class AudioSource : Behaviour {
+	public class AudioSource : Component {
 		public void PlayOneShot(AudioClip clip, float volumeScale) {
 			Console.WriteLine("sound " + (clip ? clip.name : "none"));
 		}
