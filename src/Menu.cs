@@ -203,7 +203,8 @@ public class Menu : MonoBehaviour
 						audio.PlayOneShot (buttonClick, 2.0f);
 				}
 				
-				if (GUI.Button(new Rect(SW * 0.402f, SH * 0.754f, SW * 0.1875f, SH * 0.1425f), texApp, mySkin.customStyles[2])) {					if (PlayerPrefs.GetString("MusicOn") == "True")
+				if (GUI.Button(new Rect(SW * 0.402f, SH * 0.754f, SW * 0.1875f, SH * 0.1425f), texApp, mySkin.customStyles[2])) {
+					if (PlayerPrefs.GetString("MusicOn") == "True")
 						audio.PlayOneShot (buttonClick, 2.0f);
 					// The browser is not opened when running in the Windows editor.
 					if (Application.platform != RuntimePlatform.WindowsEditor)
