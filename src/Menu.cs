@@ -97,7 +97,7 @@ public class Menu : MonoBehaviour
 	/// SW and SH are read once here. Rects built from them keep these sizes, while rects built from
 	/// Screen directly follow the current screen size.
 	/// </summary>
-	public Menu() : base() {
+	public Menu() {
 		SW = Screen.width;
 		SH = Screen.height;
 		

@@ -10,7 +10,7 @@ public class Parachute2 : MonoBehaviour {
 	public float height;
 	public GameObject parachute;
 
-	public Parachute2() : base() {	}
+	public Parachute2() {	}
 
 	public virtual void Start() {	}
 
