@@ -22,7 +22,7 @@ public class particledamage : MonoBehaviour
 
     public virtual void OnParticleCollision(GameObject other)
     {
-        Debug.Log(("Name of other") + other.name);
+        Debug.Log("Name of other" + other.name);
     }
 
     public virtual void Main()
