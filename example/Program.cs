@@ -11,11 +11,13 @@ public class Program {
 	static particledamage particles;
 
 	/// <summary>The menu with its audio source and a skin whose 26 styles are named after their
-	/// index, and the analytics object; Start is not called yet.</summary>
+	/// index, and the analytics object; Awake is called, as the engine does on adding it, and
+	/// Start is not called yet.</summary>
 	public static Menu MenuScene() {
 		GameObject menuObject = new GameObject("Menu");
 		menuObject.AddComponent<AudioSource>();
 		Menu scene = menuObject.AddComponent<Menu>();
+		scene.Awake();
 		scene.mySkin = new GUISkin { customStyles = new GUIStyle[26] };
 		for (int i = 0; i < 26; i++)
 			scene.mySkin.customStyles[i] = new GUIStyle { name = "style" + i };

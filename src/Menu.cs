@@ -94,13 +94,9 @@ public class Menu : MonoBehaviour
 	bool settingbol;
 
 	/// <summary>
-	/// SW and SH are read once here. Rects built from them keep these sizes, while rects built from
-	/// Screen directly follow the current screen size.
+	/// Screen may not be read while the engine constructs the component, so this runs in Awake.
 	/// </summary>
-	public Menu() {
-		SW = Screen.width;
-		SH = Screen.height;
-		
+	public virtual void Awake() {
 		// This is a square in the bottom-left corner with a side of 25.6% of the screen height. At
 		// 1080 pixels high that is a side of 276.48 starting at y 803.52.
 		rectTryMe = new Rect(0, Screen.height - Screen.height * 0.256f, Screen.height * 0.256f, Screen.height * 0.256f );
@@ -164,9 +160,12 @@ public class Menu : MonoBehaviour
 	
 	/// <summary>
 	/// Each screen's flag is checked in order within one pass. A flag cleared by a button stops
-	/// that screen from drawing from the next GUI event on.
+	/// that screen from drawing from the next GUI event on. SW and SH are read on each pass, so
+	/// the layout follows a rotated or resized screen.
 	/// </summary>
 	public virtual void OnGUI() {
+		SW = Screen.width;
+		SH = Screen.height;
 		GUI.skin = mySkin;
 
 		// The title screen and its overlays draw only when no sub-screen is open.

@@ -16,6 +16,8 @@ public class Tests
 		GameManager.isPause = false;
 		GameManager.currentHealth = 0;
 		Application.platform = RuntimePlatform.LinuxPlayer;
+		Screen.width = 1920;
+		Screen.height = 1080;
 	}
 
 	static string Run(Action frame) {
@@ -61,6 +63,11 @@ public class Tests
 		Assert.DoesNotContain("Play_Btn", help);
 		Frame(menu, 10, 10);
 		Assert.Contains("Play_Btn", Frame(menu));
+		// Rotated or resized: the mission button follows the screen.
+		Screen.width = 1280;
+		Screen.height = 720;
+		Frame(menu, 150, 600);
+		Assert.Contains("draw levelheader1ul", Frame(menu));
 	}
 
 	[Fact]
